@@ -1,0 +1,25 @@
+using UnityEngine;
+
+public class Scalecontrols : MonoBehaviour {
+
+	// Use this for initialization
+	void Start () {
+		foreach(Transform child in GameObject.Find("Controls").transform)
+		{
+			var a=child.guiTexture.pixelInset.width;
+
+
+			var b=child.guiTexture.pixelInset.height;
+			Guitexscale.buttoncalculations(a,b,1280,720);
+
+
+
+			child.guiTexture.pixelInset = new Rect(0,0,Screen.width/Guitexscale.ydashval,
+		                                       Screen.width/(Guitexscale.zval));
+
+
+			}
+	
+	}
+	
+}

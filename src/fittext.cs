@@ -1,0 +1,16 @@
+using UnityEngine;
+
+public class fittext : MonoBehaviour {
+	GUITexture aa;
+	// Use this for initialization
+	void Start () {
+		// The parent name is added to the object name, except under NewLevelComplete, and
+		// FindAndFit looks the texture up by that name.
+		if((transform.parent!=null)&& transform.parent.name!="NewLevelComplete"){
+			name+="a_"+transform.parent.name;
+		}
+		aa=GUIItils.FindAndFit(name);
+	}
+	
+
+}
