@@ -202,12 +202,12 @@ public class Menu_Bramevo : MonoBehaviour
             showLevelsPopupNum = 0;
         }
         // Above 19 unlocked levels the offer object is deactivated; Find skips inactive objects,
-        // so later calls land in the else branch with a null result.
+        // so later calls pulse nothing.
         if (PlayerPrefs.GetInt (gameEnum.LevelsUnlocked) > 19 && GameObject.Find("UnlockAllLevels") != null) 
         {			
             GameObject.Find ("UnlockAllLevels").SetActive (false);
         }
-        else
+        else if (GameObject.Find("UnlockAllLevels") != null)
         {
             // Pingpong looping makes the punch scale repeat indefinitely, pulsing the offer by 0.1
             // in x and 0.05 in y after a 1 second delay.

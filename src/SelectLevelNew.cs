@@ -21,7 +21,7 @@ public class SelectLevelNew : MonoBehaviour
 	{	
 		// Start highlights the first world.
 		iTween.ScaleTo(dots1.gameObject, iTween.Hash("x", 0.010, "y", 0.014, "time", 0.3, "delay", 0, "easetype", "easeOutExpo"));
-		Higilighttex(1);
+		Higilighttex(0);
 	}
 		
 	// Update is called once per frame

@@ -68,7 +68,7 @@ public class UnlockBikesScript : MonoBehaviour {
 		if(UnlockBikesOK.GetScreenRect().Contains(position))
 		{
 			// The popup hides at once, without waiting for the purchase result.
-			GoogleIAB.purchaseProduct("com.example.bikegame.unlockallbikes");
+			GoogleIAB.purchaseProduct("com.velroto.bikeracing2018.unlockallbikes");
 			HidePopup();
 			print("OK button pressed...............");
 			

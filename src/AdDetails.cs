@@ -1,0 +1,7 @@
+using UnityEngine;
+
+public class AdDetails {
+
+	public Texture2D LeftIconTexture, RightIconTexture;
+	public string LeftIconURL, RightIconURL;
+}

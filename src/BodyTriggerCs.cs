@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class BodyTriggerCs : MonoBehaviour {
+
+	public static bool EditorlevelComplete, Islevelcompleted;
+}

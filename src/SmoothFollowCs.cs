@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class SmoothFollowCs : MonoBehaviour {
+
+	public static bool Isintro, Skiponceclicked;
+}
