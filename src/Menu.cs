@@ -185,7 +185,7 @@ public class Menu : MonoBehaviour {
 	{
 		if(Input.GetMouseButtonDown(0))
 		{
-			if(Menu_Vallavex.mee.Upgraderestrict.activeSelf==false)
+			if(Menu_Ravi.mee.Upgraderestrict.activeSelf==false)
 				{
 					clickcontrol(Input.mousePosition);
 					
@@ -231,7 +231,7 @@ public class Menu : MonoBehaviour {
 				count=1;
 				iTween.MoveTo(GameObject.Find("Bike2"),iTween.Hash("z",0,"time",0.5f,"easetype","Linear"));
 				iTween.MoveTo(GameObject.Find("Buy"),iTween.Hash("z",20,"time",0.5f,"easetype","Linear"));
-				iTween.MoveTo(Menu_Vallavex.mee.Upgraderestrict.gameObject,iTween.Hash("x",0.5,"y",0,"time",0.5f,"easetype","Linear"));
+				iTween.MoveTo(Menu_Ravi.mee.Upgraderestrict.gameObject,iTween.Hash("x",0.5,"y",0,"time",0.5f,"easetype","Linear"));
 				return;
 			}
 		}
@@ -253,7 +253,7 @@ public class Menu : MonoBehaviour {
 			Checkstatus(checkstatusnumber,costupgrade,Upgradename);
 				    
 			}
-			iTween.MoveTo(Menu_Vallavex.mee.Upgraderestrict.gameObject,iTween.Hash("x",0.7,"y",0,"time",0.5f,"easetype","Linear"));
+			iTween.MoveTo(Menu_Ravi.mee.Upgraderestrict.gameObject,iTween.Hash("x",0.7,"y",0,"time",0.5f,"easetype","Linear"));
 			return;
 		}
 		}
@@ -279,11 +279,11 @@ public class Menu : MonoBehaviour {
 			{
 				if(PlayerPrefs.GetInt(gameEnum.LevelsUnlocked)>=i )
 				{
-					iTween.MoveTo(Menu_Vallavex.mee.SelectLevelTitle.gameObject,iTween.Hash("y",9.108254,"time",0.5f,"delay",0.1f,"easetype",iTween.EaseType.linear));
+					iTween.MoveTo(Menu_Ravi.mee.SelectLevelTitle.gameObject,iTween.Hash("y",9.108254,"time",0.5f,"delay",0.1f,"easetype",iTween.EaseType.linear));
 					MenuBtns.Mee.allLevelsDownNsr();
 					print("this is level btn"+i);
 					Levelnumber=i;
-					Menu_Vallavex.upgradePageUp();
+					Menu_Ravi.upgradePageUp();
 					MenuBtns.Mee.Allbgsdown();
 				}
 					
@@ -484,8 +484,8 @@ public class Menu : MonoBehaviour {
 				  print("num and cost"+Upgradenumber+" "+upgradecost+"name "+Upgradename);
 				  PlayerPrefs.SetInt(gameEnum.Earnedcash, PlayerPrefs.GetInt(gameEnum.Earnedcash)-upgradecost);
 				  Earnedcash.text = PlayerPrefs.GetInt(gameEnum.Earnedcash).ToString();
-				  // Keeps the coin text in Menu_Vallavex in step with the value just saved.
-				  Menu_Vallavex.coinsformenu = Earnedcash.text;
+				  // Keeps the coin text in Menu_Ravi in step with the value just saved.
+				  Menu_Ravi.coinsformenu = Earnedcash.text;
 				  if(nameofupgrade == "Bike")
 				  {
 

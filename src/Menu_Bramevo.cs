@@ -59,9 +59,9 @@ public class Menu_Bramevo : MonoBehaviour
         iTween.MoveTo(GameObject.Find("DailyBonusButton"), iTween.Hash("x",0.09 , "time",0.5, "delay",1.3));
         iTween.MoveTo(GameObject.Find("Upgradebtn1"), iTween.Hash("x",0.83 , "time",0.5, "delay",1.4));
         // The upgrade screens are hidden immediately, before the tweens above start moving.
-        Menu_Vallavex.mee.BackGroundUpgrade.gameObject.SetActive(false);
-        Menu_Vallavex.mee.upgradeCharacter.gameObject.SetActive(false);
-        Menu_Vallavex.mee.upgradeBike.gameObject.SetActive(false);
+        Menu_Ravi.mee.BackGroundUpgrade.gameObject.SetActive(false);
+        Menu_Ravi.mee.upgradeCharacter.gameObject.SetActive(false);
+        Menu_Ravi.mee.upgradeBike.gameObject.SetActive(false);
     }
 
     /// <summary>

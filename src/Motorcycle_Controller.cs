@@ -15,6 +15,10 @@ public class Motorcycle_Controller : MonoBehaviour {
 		Mee = this;
 	}
 
+	void Start () {
+		Uihitcontroller.Mee.Showcontrols();
+	}
+
 	public void EnableAnimation()
 	{
 		GetComponent<Animator>().Play("Stunt"+Uihitcontroller.Mee.Animationnumber);

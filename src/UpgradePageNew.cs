@@ -66,7 +66,7 @@ public class UpgradePageNew : MonoBehaviour
 
     /// <summary>
     /// Input is polled once per frame, and only the press frame of the left button (or a touch)
-    /// counts. Clicks are ignored entirely while Menu_Vallavex.mee.Upgraderestrict is active.
+    /// counts. Clicks are ignored entirely while Menu_Ravi.mee.Upgraderestrict is active.
     /// </summary>
     void Update()
     {
@@ -74,7 +74,7 @@ public class UpgradePageNew : MonoBehaviour
         {
             // Checking activeSelf means this object alone blocks every button below, including
             // Back, for as long as it stays active.
-            if (Menu_Vallavex.mee.Upgraderestrict.activeSelf == false)
+            if (Menu_Ravi.mee.Upgraderestrict.activeSelf == false)
             {
                 BtnClicks(Input.mousePosition);
             }
@@ -100,7 +100,7 @@ public class UpgradePageNew : MonoBehaviour
             Invoke("MenuState",0.5f);
             print("gggg");
             Menu_Bramevo.MenuPageUp();
-            Menu_Vallavex.upgradePageDown();
+            Menu_Ravi.upgradePageDown();
 			Menu.Mee.Restorestorepos();
             
             // Every item in all categories is scaled to -0.03 on x and y on the way out. This
