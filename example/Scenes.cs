@@ -259,7 +259,9 @@ public static class Scenes
 		screens.BG = bg;
 		screens.HomePage = new Material("HomePage");
 		screens.WorldPage = new Material("WorldPage");
-		m.AddComponent<SelectLevelNew>().dots1 = dots;
+		SelectLevelNew select = m.AddComponent<SelectLevelNew>();
+		select.dots1 = dots;
+		select.Worldstex = new[] { Gui("World1Tex", 0.3f, -1).gameObject, Gui("World2Tex", 0.6f, -1).gameObject };
 		m.AddComponent<SettingsPageNew>();
 		UpgradePageNew up = m.AddComponent<UpgradePageNew>();
 		up.allBikesIn = ins[0];

@@ -30,8 +30,8 @@ public static class GoogleIAB
 {
 	static HashSet<string> paid = new HashSet<string>(), owned = new HashSet<string>();
 
-	/// For tests only: purchases of this product are paid from now on.
-	public static void markPaid(string sku) { paid.Add(sku); }
+	/// For tests only: purchases of this product are paid from now on, until the host's next cold start.
+	public static void markPaid(string sku) { paid = new HashSet<string>(paid) { sku }; }
 
 	public static void init(string key) { Debug.Log("GoogleIAB.init(" + key + ")"); }
 
