@@ -76,7 +76,6 @@ namespace UnityEngine
 		public static void Frame(float dt)
 		{
 			Time.frameCount++;
-			Time.unscaledDeltaTime = dt;
 			Time.deltaTime = dt * Time.timeScale;
 			Time.time += Time.deltaTime;
 			Time.unscaledTime += dt;
@@ -186,12 +185,12 @@ namespace UnityEngine
 		}
 
 		/// <summary>Calls a message by name; an exception in it is logged and the frame goes on.</summary>
-		internal static bool Call(MonoBehaviour b, string name, object arg, bool withArg)
+		internal static bool Call(MonoBehaviour b, string name, object arg, bool sent)
 		{
 			MethodInfo m = Find(b.GetType(), name);
 			if (m == null)
 			{
-				if (!withArg && name != "Start" && name != "Update" && name != "OnGUI" && name != "Awake" && name != "OnEnable" && name != "OnDisable")
+				if (!sent && name != "Start" && name != "Update" && name != "OnGUI" && name != "Awake" && name != "OnEnable" && name != "OnDisable")
 					Debug.LogError("Trying to Invoke method: " + b.GetType().Name + "." + name + " couldn't be called.");
 				return false;
 			}
@@ -301,12 +300,12 @@ namespace UnityEngine
 
 	public static class Time
 	{
-		public static float deltaTime, time, unscaledDeltaTime, unscaledTime;
+		public static float deltaTime, time, unscaledTime;
 		public static float timeScale = 1;
 		public static int frameCount;
 		internal static void Reset()
 		{
-			deltaTime = time = unscaledDeltaTime = unscaledTime = 0;
+			deltaTime = time = unscaledTime = 0;
 			timeScale = 1;
 			frameCount = 0;
 		}
@@ -323,7 +322,7 @@ namespace UnityEngine
 		}
 	}
 
-	public enum KeyCode { None, Escape, Space, Return, Backspace, A, B, C, D, E, F, G, H, I, J, K, L, M, N, O, P, Q, R, S, T, U, V, W, X, Y, Z }
+	public enum KeyCode { None, Escape, Space }
 
 	public struct Touch
 	{
