@@ -66,10 +66,16 @@ namespace UnityEngine
 			}
 			finally
 			{
-				List<Component> woken = pendingAwake;
-				pendingAwake = null;
-				foreach (Component c in woken) Added(c);
+				Wake();
 			}
+		}
+
+		/// <summary>Awake and OnEnable for the components made while a scene or a copy was being built.</summary>
+		static void Wake()
+		{
+			List<Component> woken = pendingAwake;
+			pendingAwake = null;
+			foreach (Component c in woken) Added(c);
 		}
 
 		/// <summary>Runs one frame of dt seconds with the input that Input.Set gave it.</summary>
@@ -288,12 +294,7 @@ namespace UnityEngine
 			}
 			foreach (Transform child in original.transform) Clone(child.gameObject, copy.transform);
 			if (!original.activeSelf) copy.SetActive(false);
-			if (made == null)
-			{
-				List<Component> woken = pendingAwake;
-				pendingAwake = null;
-				foreach (Component c in woken) Added(c);
-			}
+			if (made == null) Wake();
 			return copy;
 		}
 	}
