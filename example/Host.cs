@@ -105,6 +105,9 @@ public static class Host
 					Console.WriteLine(k + " = " + (s ?? (float.IsNaN(f) ? PlayerPrefs.GetInt(k).ToString() : N(f))));
 				}
 				break;
+			case "screen":
+				Screen.SetResolution(int.Parse(a[1]), int.Parse(a[2]), false);
+				break;
 			case "scene":
 				Console.WriteLine("scene " + Application.loadedLevelName);
 				break;

@@ -135,6 +135,8 @@ public class Levelcompletenew : MonoBehaviour {
 		scoretoassign = Mathf.CeilToInt(score);
 		print("Score to assign" + scoretoassign);
 		PlayerPrefs.SetInt(gameEnum.Earnedcash,PlayerPrefs.GetInt(gameEnum.Earnedcash)+scoretoassign);
+		Levelscorevalue=Uihitcontroller.Finalscore;
+		Totalscorevalue=Leveltarget.Scoretoassign+Motorcycle_Controller.score+Uihitcontroller.Finalscore;
 
 		// Zeroing after the tweens and earnings have read the values keeps them out of the next
 		// run.
@@ -156,6 +158,7 @@ public class Levelcompletenew : MonoBehaviour {
 
 	float score=0;
 	int scoretoassign;
+	float Levelscorevalue,Totalscorevalue;
 
 	/// <summary>
 	/// iTween ValueTo update callbacks; each writes the running value into its own score text.
@@ -266,10 +269,10 @@ public class Levelcompletenew : MonoBehaviour {
 						
 						// Jumps the texts to final values in case the count-up tweens had not
 						// finished.
-						Levelscoretxt.text=string.Empty+Uihitcontroller.Finalscore;
+						Levelscoretxt.text=string.Empty+Levelscorevalue;
 						Flipscoertxt.text=string.Empty+Motorcycle_Controller.score;
 						Timebounstxt.text=string.Empty+1000;
-						Totalscoretxt.text=string.Empty+(Leveltarget.Scoretoassign+Motorcycle_Controller.score+Uihitcontroller.Finalscore);
+						Totalscoretxt.text=string.Empty+Totalscorevalue;
 					}
 				}
 				else if(hit.transform.name == "Screenshotback")

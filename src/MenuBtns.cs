@@ -410,6 +410,10 @@ public class MenuBtns : MonoBehaviour
             // first, or the tween will not run.
             iTween.MoveTo(_DailyBonus, iTween.Hash("position", Vector3.zero, "time", 0.5f, "islocal", true));
         }
+        else if (GameObject.Find("MoregamesBtn").guiTexture.GetScreenRect().Contains(position)&& !Isclicked)
+        {
+            QuaveVexManager.Instance.ShowMoreGames();
+        }
     }
 
 

@@ -200,6 +200,7 @@ public class Menu_Bramevo : MonoBehaviour
         // inclusive; otherwise it keeps growing across calls because it is static.
         if(showLevelsPopupNum >= 3 && PlayerPrefs.GetInt (gameEnum.LevelsUnlocked) < 20 && PlayerPrefs.GetInt(gameEnum.LevelsUnlocked) > 1){
             showLevelsPopupNum = 0;
+            UnlockLevelsScript.mee.ShowPopup();
         }
         // Above 19 unlocked levels the offer object is deactivated; Find skips inactive objects,
         // so later calls pulse nothing.

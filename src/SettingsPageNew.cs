@@ -34,6 +34,7 @@ public class SettingsPageNew : MonoBehaviour
 		}
 		if(GameObject.Find("MoregamesBtnSettings").guiTexture.GetScreenRect().Contains(position))
 		{
+			QuaveVexManager.Instance.ShowMoreGames();
 		}
 	}
 	void MenuState(){

@@ -135,6 +135,7 @@ public class Uihitcontroller : MonoBehaviour
 			else if(Hitname=="Replay")
 			{
 				Resetlevel();
+				Time.timeScale=1;
 				Application.LoadLevel(Application.loadedLevelName);
 				float sets=0;
 				// The scores are static, so they would carry into the reloaded scene unless

@@ -185,8 +185,11 @@ public class Jobs : Device
 		Assert.Equal("Mute", Show("Sound").GetComponent<SpriteRenderer>().sprite.name);
 		Run("tap Continue");
 		Assert.Equal(1, Time.timeScale);
-		Run("tap Levelreplay|wait 0.5");
+		Run("tap Pausebutton|tap Replay|wait 0.5|tap Pausebutton");
 		Assert.Equal(2, Count("Loaded scene LEVEL1"));
+		Assert.True(Show("Pausesetup").activeSelf);
+		Run("tap Continue|tap Levelreplay|wait 0.5");
+		Assert.Equal(3, Count("Loaded scene LEVEL1"));
 		Run("tap Pausebutton|tap Home|wait 0.5");
 		Assert.Equal("Menu", Application.loadedLevelName);
 	}
@@ -221,7 +224,9 @@ public class Jobs : Device
 	{
 		const string left = "|press 640 400|drag 600 400|release 600 400|wait 1", right = "|press 600 400|drag 640 400|release 640 400|wait 1";
 		Start(gameEnum.LevelsUnlocked, 3);
-		Run(ToLevel + "|trigger Finish FrontWheel|tap Snaps");
+		Run(ToLevel);
+		Leveltarget.Scoretoassign = 1001;
+		Run("trigger Finish FrontWheel|tap Snaps");
 		Assert.False(Show("Swipe").activeSelf);
 		Run("wait 7|tap Snaps|wait 0.5" + left);
 		Assert.Equal(0, At("Screenshots").x, 3);
@@ -236,6 +241,8 @@ public class Jobs : Device
 		Run("tap Screenshotback|wait 1");
 		Assert.Equal(30, At("Screenshots").x, 3);
 		Assert.True(Show("Btns").activeSelf);
+		Assert.Equal("1000", Text("Levelscoretxt"));
+		Assert.Equal("2001", Text("Totalscoretxt"));
 		Run("tap Home|wait 0.5");
 		Assert.Equal("Menu", Application.loadedLevelName);
 		Assert.Equal("true", PlayerPrefs.GetString(Leveltarget.Snaphelp));
@@ -268,13 +275,18 @@ public class Jobs : Device
 	[Fact]
 	public void UnlockPopups()
 	{
-		Start(gameEnum.LevelsUnlocked, 2);
-		Run("tap PlaylvlBtn|wait 1");
-		UnlockLevelsScript.mee.ShowPopup();
-		Run("tap backSelLevel");
+		const string world = "|tap World1Cube_S|wait 2|tap WorldBackBtn|wait 1.5";
+		Start(gameEnum.LevelsUnlocked, 3);
+		Run("tap PlaylvlBtn|wait 1" + world + world);
+		Assert.False(Show("UnlockLevels").activeSelf);
+		Run(world + "|tap backSelLevel");
+		Assert.True(Show("UnlockLevels").activeSelf);
 		Assert.Equal(0, Count("this is back btn"));
-		Run("tap UnlockLevelsOK");
+		Run("tap UnlockLevelsNO|wait 0.5" + world + world);
+		Assert.False(Show("UnlockLevels").activeSelf);
+		Run(world + "|tap UnlockLevelsOK");
 		Assert.Equal(1, Count("GoogleIAB.purchaseProduct(com.velroto.bikeracing2018.unlockalllevels)"));
+		Assert.Equal(3, PlayerPrefs.GetInt(gameEnum.LevelsUnlocked));
 		Assert.False(Show("UnlockLevels").activeSelf);
 		Run("tap backSelLevel|wait 2.5|tap UpgradeBtn|wait 1");
 		Assert.Equal(1, Count("this is back btn"));
@@ -321,8 +333,10 @@ public class Jobs : Device
 	public void MoreGamesAndExit()
 	{
 		Start(gameEnum.LevelsUnlocked, 3);
+		Run("wait 2.5|tap MoregamesBtn|wait 0.5|tap SettingsBtn|wait 1.2|tap MoregamesBtnSettings|tap backSettingsPage|wait 2.5");
+		Assert.Equal(2, Count("OpenURL https://play.google.com/store/apps/developer?id="));
 		Run(ToLevel + "|trigger Finish FrontWheel|wait 1.5|tap Moregames|tap Share|wait 1");
-		Assert.Equal(1, Count("OpenURL https://play.google.com/store/apps/developer?id="));
+		Assert.Equal(3, Count("OpenURL https://play.google.com/store/apps/developer?id="));
 		Assert.Equal(1, Count(Web + "nativeshare, https://example.com/game, Bike Stunts"));
 		Run("key Escape|key Escape|key Escape");
 		Assert.Equal(2, Count(Web + "showWebView, https://example.com/exit"));
@@ -341,8 +355,7 @@ public class Jobs : Device
 	public void ScreenFitting()
 	{
 		Start(gameEnum.LevelsUnlocked, 3);
-		Screen.SetResolution(1920, 1200, false);
-		Run(ToLevel);
+		Run("screen 1920 1200|" + ToLevel);
 		Assert.Equal(new Rect(0, 0, 384, 192), Show("FixTex").guiTexture.pixelInset);
 		Assert.Equal(new Rect(0, 0, 192, 96), Show("FixTex2").guiTexture.pixelInset);
 		Assert.Equal(new Rect(0, 0, 1920, 1200), Show("FixFull").guiTexture.pixelInset);
