@@ -122,8 +122,8 @@ public static class Scenes
 		sound.Clicklips = Clips("Click", 2);
 		sound.Menusounds = Clips("MenuTune", 2);
 
-		// The main menu page. Play's press leaves its scale at -0.25, hence the wide inset.
-		Gui("PlaylvlBtn", 0.895f, 0.7f).pixelInset = new Rect(-200, 0, 400, 40);
+		// The main menu page.
+		Gui("PlaylvlBtn", 0.895f, 0.7f);
 		Gui("UpgradeBtn", 0.85f, 0.55f);
 		Gui("SettingsBtn", 0.87f, 0.4f);
 		Gui("StoreBtn", 0.89f, 0.3f);

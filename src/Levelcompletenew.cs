@@ -163,21 +163,21 @@ public class Levelcompletenew : MonoBehaviour {
 	/// <summary>
 	/// iTween ValueTo update callbacks; each writes the running value into its own score text.
 	/// </summary>
-	void tweenOnUpdateCallBack1(int newValue)
+	void tweenOnUpdateCallBack1(float newValue)
 	{
-		Levelscoretxt.text = string.Empty+newValue;
+		Levelscoretxt.text = string.Empty+(int)newValue;
 	}
-	void tweenOnUpdateCallBack2(int newValue)
+	void tweenOnUpdateCallBack2(float newValue)
 	{
-		Flipscoertxt.text = string.Empty+newValue;
+		Flipscoertxt.text = string.Empty+(int)newValue;
 	}
-	void tweenOnUpdateCallBack3(int newValue)
+	void tweenOnUpdateCallBack3(float newValue)
 	{
-		Timebounstxt.text =string.Empty+newValue;
+		Timebounstxt.text =string.Empty+(int)newValue;
 	}
-	void tweenOnUpdateCallBack4(int newValue)
+	void tweenOnUpdateCallBack4(float newValue)
 	{
-		Totalscoretxt.text = string.Empty+newValue;
+		Totalscoretxt.text = string.Empty+(int)newValue;
 	}
 
 	

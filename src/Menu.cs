@@ -446,7 +446,7 @@ public class Menu : MonoBehaviour {
 					iTween.MoveTo(Cost.gameObject,iTween.Hash("y",-0.4787964,"time",0f,"easetype","Linear"));
 				}
 			}
-
+		}
 			if(GameObject.Find("Buy").guiTexture.GetScreenRect().Contains(pos) && checkstatusnumber>1 && ispurchased==false )        //checks if buy or available
 			{
 				// The purchase goes ahead only when the current Buy texture asset is named "BUY".
@@ -464,7 +464,6 @@ public class Menu : MonoBehaviour {
 					}
 				}
 			}
-		}
 	}
 	void Disablebikeanim()
 	{

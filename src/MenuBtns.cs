@@ -292,7 +292,7 @@ public class MenuBtns : MonoBehaviour
             else if (GameObject.Find("PlaylvlBtn").guiTexture.HitTest(position) && !Isclicked)
             {
                 iTween.ScaleTo(GameObject.Find("PlaylvlBtn"), iTween.Hash("x", -0.02, "y", -0.02, "time", 0.5));
-                iTween.ScaleTo(GameObject.Find("PlaylvlBtn"), iTween.Hash("x", -0.25, "y", 0, "time", 0.5, "delay", 0.12));
+                iTween.ScaleTo(GameObject.Find("PlaylvlBtn"), iTween.Hash("x", 0, "y", 0, "time", 0.5, "delay", 0.12));
 
                 // The game screen switches to world selection only after the 0.5 s page
                 // transition.
@@ -470,12 +470,12 @@ public class MenuBtns : MonoBehaviour
 			
 			if( a == Number)
 			{
-				iTween.MoveTo(Levelbg[a], iTween.Hash("y", 0.98, "time", 0.5, "easetupe", "Linear"));
+				iTween.MoveTo(Levelbg[a], iTween.Hash("y", 0.98, "time", 0.5, "easetype", "Linear"));
 				
 			}
 			else
 			{
-				iTween.MoveTo(Levelbg[a], iTween.Hash("y", -10, "time", 0.25, "easetupe", "Linear"));
+				iTween.MoveTo(Levelbg[a], iTween.Hash("y", -10, "time", 0.25, "easetype", "Linear"));
 			}
 		}
 	}
@@ -487,7 +487,7 @@ public class MenuBtns : MonoBehaviour
 		for(int a=0; a < Levelbg.Length;a++)
 		{
 			
-			iTween.MoveTo(Levelbg[a], iTween.Hash("y", -10, "time", 0.25, "easetupe", "Linear"));
+			iTween.MoveTo(Levelbg[a], iTween.Hash("y", -10, "time", 0.25, "easetype", "Linear"));
 		}
 	}
 

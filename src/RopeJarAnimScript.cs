@@ -31,7 +31,7 @@ public class RopeJarAnimScript : MonoBehaviour {
 		}
 		else
 		{
-			iTween.MoveTo(gameObject.transform.gameObject,iTween.Hash(moveaxis,movefrom,"time",movetime,"easeType","easeInOutQuad","OnComplete","onComp3"));
+			iTween.MoveTo(gameObject.transform.gameObject,iTween.Hash(moveaxis,moveto,"time",movetime,"easeType","easeInOutQuad","OnComplete","onComp3"));
 		}
 	}
 

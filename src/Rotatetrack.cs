@@ -1,5 +1,6 @@
 using UnityEngine;
 using System.Collections;
+using System.Collections.Generic;
 
 public class Rotatetrack : MonoBehaviour {
 
@@ -11,14 +12,14 @@ public class Rotatetrack : MonoBehaviour {
 	public float rotationvalue =30;
 	public float tweentime=2;
 	
-	Quaternion startrot;
+	List<Quaternion> startrot=new List<Quaternion>();
 
 	// Use this for initialization
 	void Start () {
 		foreach (Transform child in parent) 
 		{
 
-		startrot=child.rotation;
+		startrot.Add(child.rotation);
         }
 
 	}
@@ -30,11 +31,12 @@ public class Rotatetrack : MonoBehaviour {
 	{
 		
 		yield return new WaitForSeconds(10.0f);
+		int i=0;
 
 		foreach (Transform child in parent) 
 		{		
 
-		child.rotation=startrot;
+		child.rotation=startrot[i++];
 
 		}
 

@@ -159,6 +159,7 @@ public class Uihitcontroller : MonoBehaviour
 			}
 			else if(Hitname=="Levelreplay")
 			{
+				Finalscore=Stuntscore=Addedscore=0;
 				if(!Finishblast.isfinished)
 				{
 				Application.LoadLevel(Application.loadedLevelName);
@@ -326,9 +327,9 @@ public class Uihitcontroller : MonoBehaviour
 		Stuntscoreobj.transform.position=new Vector3(10,Stuntscoreobj.transform.position.y,Stuntscoreobj.transform.position.z);
 	}
 	
-	void tweenOnUpdateCallBack(int newValue)
+	void tweenOnUpdateCallBack(float newValue)
 	{
-		Stuntscoreobj.GetComponent<TextMesh>().text=""+newValue;
+		Stuntscoreobj.GetComponent<TextMesh>().text=""+(int)newValue;
 		// Stuntscore takes the total, so the next stunt counts up from here.
 		Stuntscore=Finalscore;
 

@@ -140,7 +140,7 @@ public class iTween : MonoBehaviour
 		Call("oncomplete", null);
 	}
 
-	/// Sends the callback named by key to its target, if a behaviour there has it; a value goes as the method's parameter type.
+	/// Sends the callback named by key to its target, if a behaviour there has it; a value goes as a float.
 	void Call(string key, object v)
 	{
 		string name = args[key] as string;
@@ -152,7 +152,6 @@ public class iTween : MonoBehaviour
 			MethodInfo m = b.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
 			if (m == null) continue;
 			found = true;
-			if (v != null && m.GetParameters().Length == 1) v = Convert.ChangeType(v, m.GetParameters()[0].ParameterType);
 		}
 		if (found) target.SendMessage(name, v);
 	}

@@ -69,8 +69,9 @@ public class Jobs : Device
 		Assert.Equal(1.2f, Show("World1Cube_S").transform.position.y, 3);
 		Run("tap backSelLevel|wait 1");
 		Assert.Equal("HomePage", Show("BG").renderer.material.name);
-		Run("wait 1.5|tap PlaylvlBtn");
+		Run("wait 1.5|tap PlaylvlBtn|wait 1");
 		Assert.Equal(2, Count("play button"));
+		Assert.Equal(0, Show("PlaylvlBtn").transform.localScale.x, 3);
 	}
 
 	[Fact]
@@ -188,8 +189,9 @@ public class Jobs : Device
 		Run("tap Pausebutton|tap Replay|wait 0.5|tap Pausebutton");
 		Assert.Equal(2, Count("Loaded scene LEVEL1"));
 		Assert.True(Show("Pausesetup").activeSelf);
-		Run("tap Continue|tap Levelreplay|wait 0.5");
+		Run("tap Continue|send Uihitcontroller Increasescore|spin RearWheel 0 0 16|wait 0.1|spin RearWheel 0 0 0|tap Levelreplay|wait 0.5");
 		Assert.Equal(3, Count("Loaded scene LEVEL1"));
+		Assert.Equal("0", Text("Stuntscore"));
 		Run("tap Pausebutton|tap Home|wait 0.5");
 		Assert.Equal("Menu", Application.loadedLevelName);
 	}
