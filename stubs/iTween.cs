@@ -2,7 +2,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using System.Reflection;
+using System.Linq;
 using UnityEngine;
 
 public class iTween : MonoBehaviour
@@ -146,14 +146,7 @@ public class iTween : MonoBehaviour
 		string name = args[key] as string;
 		if (name == null) return;
 		GameObject target = args[key + "target"] as GameObject ?? gameObject;
-		bool found = false;
-		foreach (MonoBehaviour b in target.GetComponents<MonoBehaviour>())
-		{
-			MethodInfo m = b.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
-			if (m == null) continue;
-			found = true;
-		}
-		if (found) target.SendMessage(name, v);
+		if (target.GetComponents<MonoBehaviour>().Any(b => Engine.Find(b.GetType(), name) != null)) target.SendMessage(name, v);
 	}
 
 	static float In(int family, float p)
