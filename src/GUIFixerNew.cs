@@ -73,6 +73,6 @@ public class GUIFixerNew : MonoBehaviour {
 	{
 		// For example, a 256 pixel wide texture on a 1920 pixel wide screen gets 1920 * 256 / 1280
 		// = 384 pixels.
-		GUITextureName.pixelInset = new Rect ((float)0, (float)0,Screen.width * (GUITextureName.texture.width / GUIPageWidth), Screen.height * (GUITextureName.texture.height  / GUIPageHeight)); // Set the pixel position to 0, 0 so that it takes the current GUIPageWidth and scales it to the width of the screen, or vice-versa
+		GUITextureName.pixelInset = new Rect (0, 0,Screen.width * (GUITextureName.texture.width / GUIPageWidth), Screen.height * (GUITextureName.texture.height  / GUIPageHeight)); // Set the pixel position to 0, 0 so that it takes the current GUIPageWidth and scales it to the width of the screen, or vice-versa
 	}
 }

@@ -140,10 +140,9 @@ public class Levelcompletenew : MonoBehaviour {
 
 		// Zeroing after the tweens and earnings have read the values keeps them out of the next
 		// run.
-		float a = 0;
-		Uihitcontroller.Finalscore=a;
-		Uihitcontroller.Stuntscore = a;
-		Uihitcontroller.Addedscore = a;
+		Uihitcontroller.Finalscore=0;
+		Uihitcontroller.Stuntscore = 0;
+		Uihitcontroller.Addedscore = 0;
 		// Ads wait two seconds so they do not cover the opening slide-in.
 		Invoke("showAdDelay", 2);
 	}

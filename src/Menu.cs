@@ -239,7 +239,7 @@ public class Menu : MonoBehaviour {
 		// second charge until another item is picked.
 		if(GameObject.Find("Buy").guiTexture.GetScreenRect().Contains(pos1) && checkstatusnumber>1 && ispurchased==false )        //checks if buy or available
 		{
-		if(((Texture2D)GameObject.Find("Buy").guiTexture.texture).name == "BUY" && count==1)
+		if(GameObject.Find("Buy").guiTexture.texture.name == "BUY" && count==1)
 		{
             count = 2;
 			// "NO CASH" cannot be parsed. In that case costupgrade keeps the last price that was
@@ -451,7 +451,7 @@ public class Menu : MonoBehaviour {
 			{
 				// The purchase goes ahead only when the current Buy texture asset is named "BUY".
 				// The "Available" texture never matches.
-				if(((Texture2D)GameObject.Find("Buy").guiTexture.texture).name == "BUY")
+				if(GameObject.Find("Buy").guiTexture.texture.name == "BUY")
 				{	
 					if(Cost.text != "NO CASH")
 					{
@@ -493,7 +493,7 @@ public class Menu : MonoBehaviour {
 					// Upgradenumber is 1-based, and the string index is 0-based.
 					Bikechange[Upgradenumber-1] = '1';
 					Bikesunlockedstatus = new string(Bikechange);
-					PlayerPrefs.SetString(gameEnum.Bikesunlocked,Bikesunlockedstatus.ToString());
+					PlayerPrefs.SetString(gameEnum.Bikesunlocked,Bikesunlockedstatus);
 					countbike = Upgradenumber;
 					biketexturechange.isbikeclicked=true;
 					print("In bike");
@@ -505,7 +505,7 @@ public class Menu : MonoBehaviour {
 					char[] Helmetchange = Helmetstatus.ToCharArray();
 					Helmetchange[Upgradenumber-1] = '1';
 					Helmetstatus = new string(Helmetchange);
-					PlayerPrefs.SetString(gameEnum.Helmetsunlocked,Helmetstatus.ToString());
+					PlayerPrefs.SetString(gameEnum.Helmetsunlocked,Helmetstatus);
 					counthelmet = Upgradenumber;
 					GameObject.Find("Helmetobj").GetComponent<global::Helmetchange>().Changehelmettexture();
 					print("In Helmet");
@@ -517,7 +517,7 @@ public class Menu : MonoBehaviour {
 					char[] Jerseychange = Jerseystatus.ToCharArray();
 					Jerseychange[Upgradenumber-1] = '1';
 					Jerseystatus = new string(Jerseychange);
-					PlayerPrefs.SetString(gameEnum.Jerseyunlocked,Jerseystatus.ToString());
+					PlayerPrefs.SetString(gameEnum.Jerseyunlocked,Jerseystatus);
 					countjersey = Upgradenumber;
 					GameObject.Find("Helmetobj").GetComponent<Helmetchange>().Changejersytexture();
 					print("In Jersey");
@@ -529,7 +529,7 @@ public class Menu : MonoBehaviour {
 					char[] Packchange = Packstatus.ToCharArray();
 					Packchange[Upgradenumber-1] = '1';
 					Packstatus = new string(Packchange);
-					PlayerPrefs.SetString(gameEnum.Packsunlocked,Packstatus.ToString());
+					PlayerPrefs.SetString(gameEnum.Packsunlocked,Packstatus);
 					countpack = Upgradenumber;
 					GameObject.Find("Helmetobj").GetComponent<Helmetchange>().Changepacktexture();
 					print("In Pack");
@@ -541,7 +541,7 @@ public class Menu : MonoBehaviour {
 					char[] Trouserchange = Trouserstatus.ToCharArray();
 					Trouserchange[Upgradenumber-1] = '1';
 					Trouserstatus = new string(Trouserchange);
-					PlayerPrefs.SetString(gameEnum.Trouserunlocked,Trouserstatus.ToString());
+					PlayerPrefs.SetString(gameEnum.Trouserunlocked,Trouserstatus);
 					countpaint = Upgradenumber;
 					GameObject.Find("Helmetobj").GetComponent<Helmetchange>().Changepainttexture();
 					print(""+Trouserstatus+" "+Trouserstatus+"num "+Upgradenumber);
@@ -707,11 +707,11 @@ public class Menu : MonoBehaviour {
 	for(int i=0;i<9;i++)
 	{
 		
-		string Bikesunlockedcheck = PlayerPrefs.GetString(gameEnum.Bikesunlocked).ToString();
-		string Helmetcheck = PlayerPrefs.GetString(gameEnum.Helmetsunlocked).ToString();
-		string Packunlockcheck = PlayerPrefs.GetString(gameEnum.Packsunlocked).ToString();
-		string Jerseyunlockedcheck = PlayerPrefs.GetString(gameEnum.Jerseyunlocked).ToString();
-		string Trouserunlockcheck = PlayerPrefs.GetString(gameEnum.Trouserunlocked).ToString();
+		string Bikesunlockedcheck = PlayerPrefs.GetString(gameEnum.Bikesunlocked);
+		string Helmetcheck = PlayerPrefs.GetString(gameEnum.Helmetsunlocked);
+		string Packunlockcheck = PlayerPrefs.GetString(gameEnum.Packsunlocked);
+		string Jerseyunlockedcheck = PlayerPrefs.GetString(gameEnum.Jerseyunlocked);
+		string Trouserunlockcheck = PlayerPrefs.GetString(gameEnum.Trouserunlocked);
 		char value = Bikesunlockedcheck[i];  //if ==0 not unlocked , ==1 unlocked
 		char value1 = Helmetcheck[i];
 		char value2 = Packunlockcheck[i];

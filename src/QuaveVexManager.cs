@@ -93,13 +93,13 @@ IEnumerator installstore()
 
 
 
-        if (AppodealData.Contains(((int) (currentState)).ToString()))
+        if (AppodealData.Contains(((int)currentState).ToString()))
         {
 			adShownTime=DateTime.Now;
             ShowAppodeal();
         }
 
-        if (AdmobXmlData.Contains(((int) (currentState)).ToString()))
+        if (AdmobXmlData.Contains(((int)currentState).ToString()))
         {
 
 			adShownTime=DateTime.Now;

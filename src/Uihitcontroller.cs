@@ -137,12 +137,11 @@ public class Uihitcontroller : MonoBehaviour
 				Resetlevel();
 				Time.timeScale=1;
 				Application.LoadLevel(Application.loadedLevelName);
-				float sets=0;
 				// The scores are static, so they would carry into the reloaded scene unless
 				// zeroed.
-				Finalscore=sets;
-				Stuntscore=sets;
-				Addedscore=sets;
+				Finalscore=0;
+				Stuntscore=0;
+				Addedscore=0;
 			}
 			else if(Hitname=="Home")
 			{

@@ -18,7 +18,7 @@ public class dummyClass : MonoBehaviour {
 	public decimal FindDifference(int nr1, int nr2)
 	{
 		// The result is never negative, so the order of the two arguments does not matter.
-		return (decimal)Mathf.Abs(nr1 - nr2);
+		return Mathf.Abs(nr1 - nr2);
 	}
 	
 	// Update is called once per frame
