@@ -304,7 +304,7 @@ public class Levelcompletenew : MonoBehaviour {
 						iTween.ColorTo(Nextbg,iTween.Hash("alpha",0.3,"time",1.5,"easetype",iTween.EaseType.linear));
 
 						CancelInvoke();
-						Nextmin();
+						Nextmax();
 					}
 					
 				}
@@ -348,17 +348,17 @@ public class Levelcompletenew : MonoBehaviour {
 	/// <summary>
 	/// Same alternating pulse for Next, between 0.75 and 1.15 scale.
 	/// </summary>
-	void Nextmax()
+	void Nextmin()
 	{
 		iTween.ScaleTo(Next,iTween.Hash("x",0.75,"y",0.75,"time",0.5,"easetype",iTween.EaseType.linear));
 		
-		Invoke("Nextmin",0.5f);
+		Invoke("Nextmax",0.5f);
 	}
 	
-	void Nextmin()
+	void Nextmax()
 	{
 		iTween.ScaleTo(Next,iTween.Hash("x",1.15,"y",1.15,"time",0.5,"easetype",iTween.EaseType.linear));
-		Invoke("Nextmax",0.5f);
+		Invoke("Nextmin",0.5f);
 	}
 
 	void LoadMenuScene()

@@ -6,11 +6,11 @@ public class Scalecontrols : MonoBehaviour {
 	void Start () {
 		foreach(Transform child in GameObject.Find("Controls").transform)
 		{
-			var a=child.guiTexture.pixelInset.width;
+			var width=child.guiTexture.pixelInset.width;
 
 
-			var b=child.guiTexture.pixelInset.height;
-			Guitexscale.buttoncalculations(a,b,1280,720);
+			var height=child.guiTexture.pixelInset.height;
+			Guitexscale.buttoncalculations(width,height,1280,720);
 
 
 

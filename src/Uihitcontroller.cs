@@ -50,7 +50,7 @@ public class Uihitcontroller : MonoBehaviour
 			number=number+1;
 		}
 		// showbtn starts at 0, so the first shift shows the second button.
-		Shiftsutnts();
+		Shiftstunts();
 	}
 	void Start()
 	{
@@ -351,7 +351,7 @@ public class Uihitcontroller : MonoBehaviour
 		Controls.SetActive(false);
 		
 	}
- public void Shiftsutnts()
+ public void Shiftstunts()
  {
 	// Cycles showbtn through 1, 2, 0, showing one of three buttons.
 	if(showbtn<2)

@@ -39,8 +39,8 @@ public class enablerigids : MonoBehaviour {
 		yield return new WaitForSeconds(1.0f);
 		foreach(Transform t in blastobj)
 		{
-			GameObject hlast=Instantiate(blasteffect.gameObject,t.transform.position,t.transform.rotation)as GameObject;
-			Destroy(hlast,1f);
+			GameObject blast=Instantiate(blasteffect.gameObject,t.transform.position,t.transform.rotation)as GameObject;
+			Destroy(blast,1f);
 			t.gameObject.AddComponent<Rigidbody>();
 			t.gameObject.rigidbody.mass=0.1f;
 			t.gameObject.rigidbody.interpolation=RigidbodyInterpolation.Interpolate;

@@ -1,7 +1,7 @@
 using UnityEngine;
 
 public class fittext : MonoBehaviour {
-	GUITexture aa;
+	GUITexture tex;
 	// Use this for initialization
 	void Start () {
 		// The parent name is added to the object name, except under NewLevelComplete, and
@@ -9,7 +9,7 @@ public class fittext : MonoBehaviour {
 		if((transform.parent!=null)&& transform.parent.name!="NewLevelComplete"){
 			name+="a_"+transform.parent.name;
 		}
-		aa=GUIItils.FindAndFit(name);
+		tex=GUIItils.FindAndFit(name);
 	}
 	
 
