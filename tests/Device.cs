@@ -61,11 +61,11 @@ public abstract class Device : IDisposable
 		foreach (string c in commands.Split('|', StringSplitOptions.RemoveEmptyEntries)) Host.Run(c);
 	}
 
-	protected static GameObject Show(string name) { return Host.Named(name); }
+	protected static GameObject Named(string name) { return Host.Named(name); }
 
-	protected static Vector3 At(string name) { return Show(name).transform.localPosition; }
+	protected static Vector3 At(string name) { return Named(name).transform.localPosition; }
 
-	protected static string Text(string name) { return Show(name).GetComponent<TextMesh>().text; }
+	protected static string Text(string name) { return Named(name).GetComponent<TextMesh>().text; }
 
 	/// <summary>The lines printed since the start that begin with line.</summary>
 	protected int Count(string line) { return Out.Split('\n').Count(l => l.StartsWith(line)); }

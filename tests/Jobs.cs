@@ -2,7 +2,7 @@ using Prime31;
 using UnityEngine;
 using Xunit;
 
-/// <summary>One test per job of shared/JOBS.md, run from the start on typed input.</summary>
+/// <summary>One test per job the game offers, run from the start on typed input.</summary>
 public class Jobs : Device
 {
 	/// <summary>From the main menu (more than one level unlocked) into level 1.</summary>
@@ -18,13 +18,13 @@ public class Jobs : Device
 		Assert.Equal(1, PlayerPrefs.GetInt(gameEnum.LevelsUnlocked));
 		foreach (string k in new[] { gameEnum.Bikesunlocked, gameEnum.Helmetsunlocked, gameEnum.Jerseyunlocked, gameEnum.Packsunlocked, gameEnum.Trouserunlocked })
 			Assert.Equal("100000000", PlayerPrefs.GetString(k));
-		Assert.Equal("0", Show("Earnedcash").guiText.text);
+		Assert.Equal("0", Named("Earnedcash").guiText.text);
 		Run("wait 1.5");
-		Assert.Equal("Unlock_1", Show("Level1").guiTexture.texture.name);
-		Assert.Equal("LevelLock", Show("Level2").guiTexture.texture.name);
-		Assert.Equal(1, Show("Bike1").guiTexture.color.a, 3);
-		Assert.Equal(0.2f, Show("Bike2").guiTexture.color.a, 3);
-		Assert.Equal("MenuClip1", Show("Menu").audio.clip.name);
+		Assert.Equal("Unlock_1", Named("Level1").guiTexture.texture.name);
+		Assert.Equal("LevelLock", Named("Level2").guiTexture.texture.name);
+		Assert.Equal(1, Named("Bike1").guiTexture.color.a, 3);
+		Assert.Equal(0.2f, Named("Bike2").guiTexture.color.a, 3);
+		Assert.Equal("MenuClip1", Named("Menu").audio.clip.name);
 		Assert.Equal(1, Count("AdMobAndroid.requestInterstital"));
 		Assert.Equal(1, Count("GPlus.Show()"));
 		Assert.Equal(1, Count("Analytics.sendEventHit(StartUnique, StartMenu"));
@@ -45,14 +45,14 @@ public class Jobs : Device
 		Assert.Equal(0, At("UpgradePage").x, 3);
 		Assert.Equal(1.519847f, At("Storetextset").x, 3);
 		Run("tap backUpgradePage|wait 2.5|tap UpgradeBtn|wait 1");
-		Assert.True(Show("upgradeCharacter").activeSelf);
+		Assert.True(Named("upgradeCharacter").activeSelf);
 		Run("tap backUpgradePage|wait 2.5|tap DailyBonusButton|wait 1");
 		Assert.Equal(0, At("DailyBonus").y, 3);
 		Run("tap dailypopupclose|wait 1.5|tap PlaylvlBtn|wait 0.2");
 		Assert.Equal(-10, At("DailyBonus").y, 3);
-		Assert.Equal("HomePage", Show("BG").renderer.material.name);
+		Assert.Equal("HomePage", Named("BG").renderer.material.name);
 		Run("wait 0.4");
-		Assert.Equal("WorldPage", Show("BG").renderer.material.name);
+		Assert.Equal("WorldPage", Named("BG").renderer.material.name);
 	}
 
 	[Fact]
@@ -63,15 +63,15 @@ public class Jobs : Device
 		Assert.Equal(-0.07726877f, At("Level1").x, 3);
 		Assert.Equal(-0.2782763f, At("Level1").y, 3);
 		Assert.Equal(-0.605375f, At("Level10").y, 3);
-		Assert.Equal("LevelLock", Show("Level2").guiTexture.texture.name);
+		Assert.Equal("LevelLock", Named("Level2").guiTexture.texture.name);
 		Run("tap WorldBackBtn|wait 1.5");
 		Assert.Equal(9, At("Level1").y, 3);
-		Assert.Equal(1.2f, Show("World1Cube_S").transform.position.y, 3);
+		Assert.Equal(1.2f, Named("World1Cube_S").transform.position.y, 3);
 		Run("tap backSelLevel|wait 1");
-		Assert.Equal("HomePage", Show("BG").renderer.material.name);
+		Assert.Equal("HomePage", Named("BG").renderer.material.name);
 		Run("wait 1.5|tap PlaylvlBtn|wait 1");
 		Assert.Equal(2, Count("play button"));
-		Assert.Equal(0, Show("PlaylvlBtn").transform.localScale.x, 3);
+		Assert.Equal(0, Named("PlaylvlBtn").transform.localScale.x, 3);
 	}
 
 	[Fact]
@@ -91,8 +91,8 @@ public class Jobs : Device
 	{
 		Start(gameEnum.LevelsUnlocked, 2);
 		Run("tap UpgradeBtn|wait 1|tap ChooseHelmat|wait 1");
-		Assert.Equal(1, Show("ChooseHelmat").guiTexture.color.a, 3);
-		Assert.Equal(0.2f, Show("ChooseBike").guiTexture.color.a, 3);
+		Assert.Equal(1, Named("ChooseHelmat").guiTexture.color.a, 3);
+		Assert.Equal(0.2f, Named("ChooseBike").guiTexture.color.a, 3);
 		Assert.Equal(1.42f, At("allHelmetsIn").x, 3);
 		Assert.Equal(5, At("allBikesIn").x, 3);
 		Run("tap nextUpgradeHelmat|wait 1.2|tap nextUpgradeHelmat|wait 1.2");
@@ -112,11 +112,11 @@ public class Jobs : Device
 		Start(gameEnum.LevelsUnlocked, 2, gameEnum.Earnedcash, 500);
 		Run("tap UpgradeBtn|wait 1|tap ChooseHelmat|wait 1|tap Helmet2");
 		Assert.Equal("200", Text("Cost"));
-		Assert.Equal("BUY", Show("Buy").guiTexture.texture.name);
+		Assert.Equal("BUY", Named("Buy").guiTexture.texture.name);
 		Run("tap Buy");
-		Assert.Equal("300", Show("Earnedcash").guiText.text);
+		Assert.Equal("300", Named("Earnedcash").guiText.text);
 		Assert.Equal("110000000", PlayerPrefs.GetString(gameEnum.Helmetsunlocked));
-		Assert.Equal("HelmetTex2", Show("HelmetMesh").renderer.material.mainTexture.name);
+		Assert.Equal("HelmetTex2", Named("HelmetMesh").renderer.material.mainTexture.name);
 		Run("tap Helmet3|tap Buy|wait 1");
 		Assert.Equal("NO CASH", Text("Cost"));
 		Assert.Equal(300, PlayerPrefs.GetInt(gameEnum.Earnedcash));
@@ -133,7 +133,7 @@ public class Jobs : Device
 		Start(gameEnum.Earnedcash, 20000);
 		Run("tap UpgradeBtn|wait 1|tap backUpgradePage|tap upgradePlay|wait 1");
 		Assert.Equal("Menu", Application.loadedLevelName);
-		Assert.True(Show("Upgraderestrict").activeSelf);
+		Assert.True(Named("Upgraderestrict").activeSelf);
 		Assert.Equal(0, At("UpgradePage").x, 3);
 		Run("tap Bike2|tap Buy|wait 0.6|tap upgradePlay|wait 2.7");
 		Assert.Equal(5000, PlayerPrefs.GetInt(gameEnum.Earnedcash));
@@ -178,17 +178,17 @@ public class Jobs : Device
 		Run("spin RearWheel 0 0 15|wait 0.1|spin RearWheel 0 0 16|send Uihitcontroller Finishwheeling|wait 0.1");
 		Assert.Equal("60", Text("Stuntscore"));
 		Run("tap Stuntbutton2|wait 3");
-		Assert.Equal("Stunt2", Show("Bike").GetComponent<Animator>().state);
+		Assert.Equal("Stunt2", Named("Bike").GetComponent<Animator>().state);
 		Assert.Equal("2060", Text("Stuntscore")); // Stuntscore 60 + stunt 2 × 1000
 		Run("tap Pausebutton|tap Sound");
 		Assert.Equal(0, Time.timeScale);
 		Assert.Equal(0, AudioListener.volume);
-		Assert.Equal("Mute", Show("Sound").GetComponent<SpriteRenderer>().sprite.name);
+		Assert.Equal("Mute", Named("Sound").GetComponent<SpriteRenderer>().sprite.name);
 		Run("tap Continue");
 		Assert.Equal(1, Time.timeScale);
 		Run("tap Pausebutton|tap Replay|wait 0.5|tap Pausebutton");
 		Assert.Equal(2, Count("Loaded scene LEVEL1"));
-		Assert.True(Show("Pausesetup").activeSelf);
+		Assert.True(Named("Pausesetup").activeSelf);
 		Run("tap Continue|send Uihitcontroller Increasescore|spin RearWheel 0 0 16|wait 0.1|spin RearWheel 0 0 0|tap Levelreplay|wait 0.5");
 		Assert.Equal(3, Count("Loaded scene LEVEL1"));
 		Assert.Equal("0", Text("Stuntscore"));
@@ -229,7 +229,7 @@ public class Jobs : Device
 		Run(ToLevel);
 		Leveltarget.Scoretoassign = 1001;
 		Run("trigger Finish FrontWheel|tap Snaps");
-		Assert.False(Show("Swipe").activeSelf);
+		Assert.False(Named("Swipe").activeSelf);
 		Run("wait 7|tap Snaps|wait 0.5" + left);
 		Assert.Equal(0, At("Screenshots").x, 3);
 		Run(left);
@@ -242,7 +242,7 @@ public class Jobs : Device
 		Assert.Equal(0, At("Screenshots").x, 3);
 		Run("tap Screenshotback|wait 1");
 		Assert.Equal(30, At("Screenshots").x, 3);
-		Assert.True(Show("Btns").activeSelf);
+		Assert.True(Named("Btns").activeSelf);
 		Assert.Equal("1000", Text("Levelscoretxt"));
 		Assert.Equal("2001", Text("Totalscoretxt"));
 		Run("tap Home|wait 0.5");
@@ -263,7 +263,7 @@ public class Jobs : Device
 		Run("wait 0.2");
 		Assert.Equal(1, Count(Web + "showRatePopup"));
 		Run("press 1985.6 -420|release 1985.6 -420|wait 0.6");
-		Assert.Equal(0, Show("BlackPng").guiTexture.color.a, 3);
+		Assert.Equal(0, Named("BlackPng").guiTexture.color.a, 3);
 		Assert.Equal("false", PlayerPrefs.GetString("Is_RateDone"));
 		Run("press 1832 -420|release 1832 -420");
 		Assert.Equal(1, Count("OpenURL https://market.android.com/details?id=com.velroto.bikeracing2018"));
@@ -280,23 +280,23 @@ public class Jobs : Device
 		const string world = "|tap World1Cube_S|wait 2|tap WorldBackBtn|wait 1.5";
 		Start(gameEnum.LevelsUnlocked, 3);
 		Run("tap PlaylvlBtn|wait 1" + world + world);
-		Assert.False(Show("UnlockLevels").activeSelf);
+		Assert.False(Named("UnlockLevels").activeSelf);
 		Run(world + "|tap backSelLevel");
-		Assert.True(Show("UnlockLevels").activeSelf);
+		Assert.True(Named("UnlockLevels").activeSelf);
 		Assert.Equal(0, Count("this is back btn"));
 		Run("tap UnlockLevelsNO|wait 0.5" + world + world);
-		Assert.False(Show("UnlockLevels").activeSelf);
+		Assert.False(Named("UnlockLevels").activeSelf);
 		Run(world + "|tap UnlockLevelsOK");
 		Assert.Equal(1, Count("GoogleIAB.purchaseProduct(com.velroto.bikeracing2018.unlockalllevels)"));
 		Assert.Equal(3, PlayerPrefs.GetInt(gameEnum.LevelsUnlocked));
-		Assert.False(Show("UnlockLevels").activeSelf);
+		Assert.False(Named("UnlockLevels").activeSelf);
 		Run("tap backSelLevel|wait 2.5|tap UpgradeBtn|wait 1");
 		Assert.Equal(1, Count("this is back btn"));
 		UnlockBikesScript.mee.ShowPopup();
 		Run("tap backUpgradePage|wait 1");
 		Assert.Equal(0, At("UpgradePage").x, 3);
 		Run("tap UnlockBikesNO|tap backUpgradePage|wait 1");
-		Assert.False(Show("UnlockBikes").activeSelf);
+		Assert.False(Named("UnlockBikes").activeSelf);
 		Assert.Equal(2, At("UpgradePage").x, 3);
 	}
 
@@ -358,14 +358,14 @@ public class Jobs : Device
 	{
 		Start(gameEnum.LevelsUnlocked, 3);
 		Run("screen 1920 1200|" + ToLevel);
-		Assert.Equal(new Rect(0, 0, 384, 192), Show("FixTex").guiTexture.pixelInset);
-		Assert.Equal(new Rect(0, 0, 192, 96), Show("FixTex2").guiTexture.pixelInset);
-		Assert.Equal(new Rect(0, 0, 1920, 1200), Show("FixFull").guiTexture.pixelInset);
-		Assert.Equal(new Rect(0, 0, 1920, 1200), Show("FixFull2").guiTexture.pixelInset);
-		Assert.Equal(34, Show("FixText").guiText.fontSize);
-		Assert.Equal(new Rect(0, 0, 192, 96), Show("TexButton1").guiTexture.pixelInset);
-		Assert.Equal(new Rect(0, 0, 120, 60), Show("Accelerate").guiTexture.pixelInset);
-		Assert.Equal(new Rect(0, 0, 96, 96), Show("FitTexta_FitParent").guiTexture.pixelInset);
+		Assert.Equal(new Rect(0, 0, 384, 192), Named("FixTex").guiTexture.pixelInset);
+		Assert.Equal(new Rect(0, 0, 192, 96), Named("FixTex2").guiTexture.pixelInset);
+		Assert.Equal(new Rect(0, 0, 1920, 1200), Named("FixFull").guiTexture.pixelInset);
+		Assert.Equal(new Rect(0, 0, 1920, 1200), Named("FixFull2").guiTexture.pixelInset);
+		Assert.Equal(34, Named("FixText").guiText.fontSize);
+		Assert.Equal(new Rect(0, 0, 192, 96), Named("TexButton1").guiTexture.pixelInset);
+		Assert.Equal(new Rect(0, 0, 120, 60), Named("Accelerate").guiTexture.pixelInset);
+		Assert.Equal(new Rect(0, 0, 96, 96), Named("FitTexta_FitParent").guiTexture.pixelInset);
 	}
 
 	[Fact]
@@ -373,39 +373,39 @@ public class Jobs : Device
 	{
 		Start(gameEnum.LevelsUnlocked, 3);
 		Run(ToLevel);
-		Show("ResetBall").transform.position = new Vector3(0, -9, 0);
+		Named("ResetBall").transform.position = new Vector3(0, -9, 0);
 		Run("trigger ResetBall Reset|trigger MoveTrigger FrontWheel|collide RotateTrigger FrontWheel|collide Rotatetrack RearWheel|collide RotateThisTrack RearWheel|trigger Blast FrontWheel|trigger CamTrigger FrontWheel|wait 2.2");
 		Assert.Equal(new Vector3(70, 2, 0), At("ResetBall"));
 		Assert.Equal(3, At("MovePlatform").y, 3);
-		Assert.Equal(90, Show("RotatePlatform").transform.eulerAngles.z, 1);
-		Assert.Equal(30, Show("TrackPart2").transform.eulerAngles.z, 1);
-		Assert.Equal(30, Show("RotateThisTrack").transform.eulerAngles.z, 1);
-		Assert.NotNull(Show("Piece1").GetComponent<Rigidbody>());
-		Assert.True(Show("Piece2").GetComponent<BoxCollider>().enabled);
+		Assert.Equal(90, Named("RotatePlatform").transform.eulerAngles.z, 1);
+		Assert.Equal(30, Named("TrackPart2").transform.eulerAngles.z, 1);
+		Assert.Equal(30, Named("RotateThisTrack").transform.eulerAngles.z, 1);
+		Assert.NotNull(Named("Piece1").GetComponent<Rigidbody>());
+		Assert.True(Named("Piece2").GetComponent<BoxCollider>().enabled);
 		Assert.Equal(1, Count("arj"));
 		Run("part Rotatetrack RearWheel|part RotateThisTrack RearWheel|wait 10.1");
-		Assert.Equal(0, Show("TrackPart2").transform.eulerAngles.z, 1);
-		Assert.Equal(0, Show("RotateThisTrack").transform.eulerAngles.z, 1);
+		Assert.Equal(0, Named("TrackPart2").transform.eulerAngles.z, 1);
+		Assert.Equal(0, Named("RotateThisTrack").transform.eulerAngles.z, 1);
 		Assert.InRange(At("Crate").y, -120, 5);
-		float rope = Show("RopeJar").transform.eulerAngles.z, turn = Show("Rotator").transform.eulerAngles.z, blink = Show("Blinker").renderer.material.color.a;
+		float rope = Named("RopeJar").transform.eulerAngles.z, turn = Named("Rotator").transform.eulerAngles.z, blink = Named("Blinker").renderer.material.color.a;
 		Run("wait 0.5");
-		Assert.NotEqual(rope, Show("RopeJar").transform.eulerAngles.z);
-		Assert.InRange((Show("RopeJar").transform.eulerAngles.z + 100) % 360, 19.99f, 180.01f);
-		Assert.Equal(335, (Show("Rotator").transform.eulerAngles.z - turn + 360) % 360, 1);
-		Assert.NotEqual(blink, Show("Blinker").renderer.material.color.a);
+		Assert.NotEqual(rope, Named("RopeJar").transform.eulerAngles.z);
+		Assert.InRange((Named("RopeJar").transform.eulerAngles.z + 100) % 360, 19.99f, 180.01f);
+		Assert.Equal(335, (Named("Rotator").transform.eulerAngles.z - turn + 360) % 360, 1);
+		Assert.NotEqual(blink, Named("Blinker").renderer.material.color.a);
 	}
 
 	[Fact]
 	public void Sounds()
 	{
 		Start(gameEnum.LevelsUnlocked, 3);
-		AudioSource menu = Show("Menusound").audio;
+		AudioSource menu = Named("Menusound").audio;
 		Run("wait 2.5");
 		Assert.True(menu.isPlaying);
 		Run("wait 1");
 		Assert.Equal("MenuTune0", menu.clip.name);
 		Run(ToLevel);
-		AudioSource game = Show("Soundmanager").audio;
+		AudioSource game = Named("Soundmanager").audio;
 		Assert.Equal("Game9", game.clip.name);
 		Soundmanager.Mee.Playclip(3);
 		Assert.Equal("Game3", game.clip.name);
@@ -424,7 +424,7 @@ public class Jobs : Device
 		Assert.Equal(78, Camera.main.fieldOfView, 3);
 		Menu_Bramevo.Overtween();
 		Run("wait 1.6");
-		Assert.Equal(0, Show("blackSceen").renderer.material.color.a, 3);
+		Assert.Equal(0, Named("blackSceen").renderer.material.color.a, 3);
 		Run(ToLevel);
 		Assert.Equal(1, Count("Reporter: LoadLevel LEVEL1"));
 		Assert.Equal(1, Count("55"));

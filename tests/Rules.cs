@@ -2,7 +2,7 @@ using Prime31;
 using UnityEngine;
 using Xunit;
 
-/// <summary>The rules the jobs rest on, where the job tests leave a branch out, and the three mended slips.</summary>
+/// <summary>The rules the jobs rest on, where the job tests leave a branch out.</summary>
 public class Rules : Device
 {
 	[Fact]
@@ -14,8 +14,8 @@ public class Rules : Device
 		Assert.Equal("110000000", PlayerPrefs.GetString(gameEnum.Helmetsunlocked));
 		Run("tap Helmet2|tap Buy");
 		Assert.Equal("", Text("Cost"));
-		Assert.Equal("Available", Show("Buy").guiTexture.texture.name);
-		Assert.False(Show("Shop").activeSelf);
+		Assert.Equal("Available", Named("Buy").guiTexture.texture.name);
+		Assert.False(Named("Shop").activeSelf);
 	}
 
 	[Theory]
@@ -41,7 +41,7 @@ public class Rules : Device
 		Assert.Equal("Menu", Application.loadedLevelName);
 	}
 
-	/// <summary>Slip 1: above 19 levels the unlock-all offer is gone on the second way back.</summary>
+	/// <summary>Above 19 levels the unlock-all offer is gone on the second way back.</summary>
 	[Fact]
 	public void WorldBackTwiceWithAllLevels()
 	{
@@ -49,20 +49,20 @@ public class Rules : Device
 		Run("tap PlaylvlBtn|wait 1|tap World1Cube_S|wait 2|tap WorldBackBtn|wait 1.5|tap World1Cube_S|wait 2|tap WorldBackBtn|wait 1.5");
 		Assert.Equal(2, Count("Hit.................WorldBackBtn"));
 		Assert.DoesNotContain("Exception", Out);
-		Assert.False(Show("UnlockAllLevels").activeSelf);
+		Assert.False(Named("UnlockAllLevels").activeSelf);
 	}
 
-	/// <summary>Slip 2: the menu highlights the first world's texture.</summary>
+	/// <summary>The menu highlights the first world's texture.</summary>
 	[Fact]
 	public void FirstWorldHighlighted()
 	{
 		Start();
 		Run("wait 0.3");
-		Assert.Equal(0, Show("World1Tex").transform.localScale.x, 3);
-		Assert.Equal(-0.015f, Show("World2Tex").transform.localScale.x, 3);
+		Assert.Equal(0, Named("World1Tex").transform.localScale.x, 3);
+		Assert.Equal(-0.015f, Named("World2Tex").transform.localScale.x, 3);
 	}
 
-	/// <summary>Slip 3: OK buys the product that IntegerInApps rewards with all bikes.</summary>
+	/// <summary>OK buys the product that IntegerInApps rewards with all bikes.</summary>
 	[Fact]
 	public void UnlockBikesOkBuysAllBikes()
 	{
