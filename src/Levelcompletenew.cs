@@ -117,6 +117,8 @@ public class Levelcompletenew : MonoBehaviour {
 			NativePopUp.myScript.ShowShare();
 		}
 		Uihitcontroller.Finalscore=1000;
+		Levelscorevalue=Uihitcontroller.Finalscore;
+		Totalscorevalue=Leveltarget.Scoretoassign+Motorcycle_Controller.score+Uihitcontroller.Finalscore;
 
 		// Count-ups start one second apart (delays 1 to 4) so each row finishes before the next
 		// begins.
@@ -125,18 +127,16 @@ public class Levelcompletenew : MonoBehaviour {
 		iTween.ValueTo(Timebounstxt.gameObject,iTween.Hash("from",0,"to",1000,"time",1,"delay",3,"onupdatetarget",gameObject,"onupdate","tweenOnUpdateCallBack3","easetype",iTween.EaseType.easeOutQuad));
 		// Total is Scoretoassign plus flip score plus Finalscore, read now before Finalscore is
 		// zeroed below.
-		iTween.ValueTo(Totalscoretxt.gameObject,iTween.Hash("from",0,"to",(Leveltarget.Scoretoassign+Motorcycle_Controller.score+Uihitcontroller.Finalscore),"time",1,"delay",4,"onupdatetarget",gameObject,"onupdate","tweenOnUpdateCallBack4","easetype",iTween.EaseType.easeOutQuad));
+		iTween.ValueTo(Totalscoretxt.gameObject,iTween.Hash("from",0,"to",Totalscorevalue,"time",1,"delay",4,"onupdatetarget",gameObject,"onupdate","tweenOnUpdateCallBack4","easetype",iTween.EaseType.easeOutQuad));
 		GetComponent<AudioSource>().Play();
 		Uihitcontroller.Mee.Resetlevel();
 
 		// Earnings are a quarter of the total, rounded up: a total of 2001 gives 500.25, stored as
 		// 501.
-		score = (Leveltarget.Scoretoassign+ Motorcycle_Controller.score+Uihitcontroller.Finalscore)/4f;
+		score = Totalscorevalue/4f;
 		scoretoassign = Mathf.CeilToInt(score);
 		print("Score to assign" + scoretoassign);
 		PlayerPrefs.SetInt(gameEnum.Earnedcash,PlayerPrefs.GetInt(gameEnum.Earnedcash)+scoretoassign);
-		Levelscorevalue=Uihitcontroller.Finalscore;
-		Totalscorevalue=Leveltarget.Scoretoassign+Motorcycle_Controller.score+Uihitcontroller.Finalscore;
 
 		// Zeroing after the tweens and earnings have read the values keeps them out of the next
 		// run.
